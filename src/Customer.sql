@@ -1,0 +1,1 @@
+CREATE TABLE Customer (CustomerCode TEXT, Customer TEXT, CustomerId INTEGER PRIMARY KEY);
