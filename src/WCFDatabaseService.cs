@@ -70,20 +70,29 @@ namespace WCFDatabaseService
             // This throws if "ConnStr" is missing from the configuration file.
             oSqlConnection.ConnectionString = ConfigurationManager.ConnectionStrings["ConnStr"].ToString();
             oSqlConnection.Open();
-            oSqlCommand.Connection = oSqlConnection;
-            oSqlDataAdapter.SelectCommand = oSqlCommand;
-            oSqlDataAdapter.Fill(oDataSet);
+            try
+            {
+                oSqlCommand.Connection = oSqlConnection;
+                oSqlDataAdapter.SelectCommand = oSqlCommand;
+                oSqlDataAdapter.Fill(oDataSet);
 
-            clsCustomer oclsCustomer = new clsCustomer();
-            // The row has to come back with the code in column 0 and the name in column 1, because
-            // of "Select *". With no match, Rows[0] throws. Reordering the table's columns swaps
-            // or breaks both values.
-            oclsCustomer.CustomerCode = oDataSet.Tables[0].Rows[0][0].ToString();
-            oclsCustomer.Customer = oDataSet.Tables[0].Rows[0][1].ToString();
+                clsCustomer oclsCustomer = new clsCustomer();
+                // The row has to come back with the code in column 0 and the name in column 1, because
+                // of "Select *". With no match, the customer goes back empty. Reordering the table's
+                // columns swaps or breaks both values.
+                if (oDataSet.Tables[0].Rows.Count > 0)
+                {
+                    oclsCustomer.CustomerCode = oDataSet.Tables[0].Rows[0][0].ToString();
+                    oclsCustomer.Customer = oDataSet.Tables[0].Rows[0][1].ToString();
+                }
 
-            // This runs only on success. An exception above leaves the connection open.
-            oSqlConnection.Close();
-            return oclsCustomer;
+                return oclsCustomer;
+            }
+            finally
+            {
+                // This runs on success and on an exception above, so the connection is always released.
+                oSqlConnection.Close();
+            }
         }
 
     }
